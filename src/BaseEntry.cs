@@ -11,8 +11,7 @@ namespace MIRIVO.Sys.Basic
         private Action _appShutdownAciton;
         protected BaseEntry()
         {
-            // The handler is added to a static event and never removed here, so the event keeps
-            // every instance alive and each instance created adds one more subscription.
+            // The handler is added to a static event; Dispose removes it.
             SysPipeServer.OnCommandReceived += BackgroundSysPipeServer_OnCommandReceived;
         }
 
@@ -22,6 +21,7 @@ namespace MIRIVO.Sys.Basic
         /// </summary>
         public virtual bool Dispose()
         {
+            SysPipeServer.OnCommandReceived -= BackgroundSysPipeServer_OnCommandReceived;
             return true;
         }
 

@@ -40,6 +40,9 @@ namespace Tests
             module.AssignAppShutdownAction(() => runs++);
             SysPipeServer.Listen(new StringReader("Hello\nAppShutdown\n"));
             Assert.Equal(1, runs);
+            module.Dispose();
+            SysPipeServer.Listen(new StringReader("AppShutdown\n"));
+            Assert.Equal(1, runs);
         }
     }
 }
