@@ -8,7 +8,7 @@ namespace MIRIVO.Sys.Basic
 {
     public partial class BaseEntry : IBackgroundProject
     {
-        private Action _appShutdownAciton;
+        private Action _appShutdownAction;
         protected BaseEntry()
         {
             // The handler is added to a static event; Dispose removes it.
@@ -92,7 +92,7 @@ namespace MIRIVO.Sys.Basic
         /// </summary>
         public void AssignAppShutdownAction(Action action)
         {
-            _appShutdownAciton = action;
+            _appShutdownAction = action;
         }
 
         public void AppShutdown()
@@ -100,7 +100,7 @@ namespace MIRIVO.Sys.Basic
             SysLoggingHelper.Log($"AppShutdown()");
             // Does nothing until AssignAppShutdownAction has been called, so a missing
             // registration ends quietly after the log line.
-            _appShutdownAciton?.Invoke();
+            _appShutdownAction?.Invoke();
         }
     }
 }
